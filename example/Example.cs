@@ -8,8 +8,8 @@ using Evronor.UI;
 public static class Example
 {
     private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-    private static readonly Sprite s_NormalImage = new();
-    private static readonly Sprite s_SelectedImage = new();
+    private static Sprite s_NormalImage = new();
+    private static Sprite s_SelectedImage = new();
 
     public static UITabMenu Load(int tabCount)
     {
@@ -29,9 +29,7 @@ public static class Example
     }
 
     private static void Set(UITab tab, string field, object value)
-    {
-        typeof(UITab).GetField(field, Private).SetValue(tab, value);
-    }
+        => typeof(UITab).GetField(field, Private).SetValue(tab, value);
 
     public static void Main(string[] args)
     {
@@ -46,8 +44,6 @@ public static class Example
     }
 
     private static void Print(UITabMenu menu)
-    {
-        Console.WriteLine(string.Join(" ", Array.ConvertAll(menu.m_Tabs,
+        => Console.WriteLine(string.Join(" ", Array.ConvertAll(menu.m_Tabs,
             tab => tab.gameObject.GetComponent<Image>().sprite == s_SelectedImage ? "[x]" : "[ ]")));
-    }
 }

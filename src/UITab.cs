@@ -20,7 +20,8 @@ namespace Evronor.UI
             {
                 m_Selected = value;
                 m_TargetGraphic.sprite = (value) ? m_SelectedImage : m_NormalImage;
-                OnClick.Invoke();
+                if (value)
+                    OnClick.Invoke();
             }
         }
 

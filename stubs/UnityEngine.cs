@@ -1,11 +1,10 @@
 // Stand-in for the Unity engine members that src/ uses; not the engine.
-using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
 
 namespace UnityEngine
 {
-    public class SerializeField : Attribute { }
+    public class SerializeField : System.Attribute { }
 
     public class Sprite { }
 

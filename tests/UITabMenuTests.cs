@@ -20,11 +20,12 @@ public class UITabMenuTests
         UITabMenu menu = Example.Load(2);
         int events = 0;
         menu.m_Tabs[0].OnClick.AddListener(() => events++);
+        menu.SelectTab(menu.m_Tabs[1]);
+        menu.SelectTab(0);
         menu.SelectTab(0);
         menu.SelectTab(menu.m_Tabs[0]);
-        menu.SelectTab(menu.m_Tabs[1]);
-        Assert.False(menu.m_Tabs[0].Selected);
-        Assert.True(menu.m_Tabs[1].Selected);
+        Assert.True(menu.m_Tabs[0].Selected);
+        Assert.False(menu.m_Tabs[1].Selected);
         Assert.Equal(1, events);
     }
 }
